@@ -1,0 +1,105 @@
+namespace YdWordAddIn
+{
+    partial class YdWordRibbonBar : Microsoft.Office.Tools.Ribbon.RibbonBase
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        public YdWordRibbonBar()
+            : base(Globals.Factory.GetRibbonFactory())
+        {
+            InitializeComponent();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.YdWordBar = this.Factory.CreateRibbonTab();
+            this.TransGroup = this.Factory.CreateRibbonGroup();
+            this.TranslateButton = this.Factory.CreateRibbonButton();
+            this.YdEntryTable = this.Factory.CreateRibbonTab();
+            this.EntryGroup = this.Factory.CreateRibbonGroup();
+            this.YdEntryButton = this.Factory.CreateRibbonButton();
+            this.YdWordBar.SuspendLayout();
+            this.TransGroup.SuspendLayout();
+            this.YdEntryTable.SuspendLayout();
+            this.EntryGroup.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // YdWordBar
+            // 
+            this.YdWordBar.Groups.Add(this.TransGroup);
+            this.YdWordBar.Label = "网易有道翻译";
+            this.YdWordBar.Name = "YdWordBar";
+            // 
+            // TransGroup
+            // 
+            this.TransGroup.Items.Add(this.TranslateButton);
+            this.TransGroup.Label = "翻译";
+            this.TransGroup.Name = "TransGroup";
+            // 
+            // TranslateButton
+            // 
+            this.TranslateButton.ControlSize = Microsoft.Office.Core.RibbonControlSize.RibbonControlSizeLarge;
+            this.TranslateButton.Image = global::YdWordAddIn.Properties.Resources.Translate;
+            this.TranslateButton.Label = "执行翻译\n";
+            this.TranslateButton.Name = "TranslateButton";
+            this.TranslateButton.ShowImage = true;
+            this.TranslateButton.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.TranslateButton_Click);
+            // 
+            // YdEntryTable
+            // 
+            this.YdEntryTable.ControlId.ControlIdType = Microsoft.Office.Tools.Ribbon.RibbonControlIdType.Office;
+            this.YdEntryTable.ControlId.OfficeId = "TabHome";
+            this.YdEntryTable.Groups.Add(this.EntryGroup);
+            this.YdEntryTable.Label = "TabHome";
+            this.YdEntryTable.Name = "YdEntryTable";
+            // 
+            // EntryGroup
+            // 
+            this.EntryGroup.Items.Add(this.YdEntryButton);
+            this.EntryGroup.Label = "网易有道翻译";
+            this.EntryGroup.Name = "EntryGroup";
+            // 
+            // YdEntryButton
+            // 
+            this.YdEntryButton.ControlSize = Microsoft.Office.Core.RibbonControlSize.RibbonControlSizeLarge;
+            this.YdEntryButton.Image = global::YdWordAddIn.Properties.Resources.Translate;
+            this.YdEntryButton.Label = "打开\n网易有道翻译";
+            this.YdEntryButton.Name = "YdEntryButton";
+            this.YdEntryButton.ShowImage = true;
+            this.YdEntryButton.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.YdEntryButton_Click);
+            // 
+            // YdWordRibbonBar
+            // 
+            this.Name = "YdWordRibbonBar";
+            this.RibbonType = "Microsoft.Word.Document";
+            this.Tabs.Add(this.YdWordBar);
+            this.Tabs.Add(this.YdEntryTable);
+            this.Load += new Microsoft.Office.Tools.Ribbon.RibbonUIEventHandler(this.YdWordRibbonBar_Load);
+            this.YdWordBar.ResumeLayout(false);
+            this.YdWordBar.PerformLayout();
+            this.TransGroup.ResumeLayout(false);
+            this.TransGroup.PerformLayout();
+            this.YdEntryTable.ResumeLayout(false);
+            this.YdEntryTable.PerformLayout();
+            this.EntryGroup.ResumeLayout(false);
+            this.EntryGroup.PerformLayout();
+            this.ResumeLayout(false);
+        }
+
+        internal Microsoft.Office.Tools.Ribbon.RibbonTab YdWordBar;
+        internal Microsoft.Office.Tools.Ribbon.RibbonGroup TransGroup;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton TranslateButton;
+        internal Microsoft.Office.Tools.Ribbon.RibbonTab YdEntryTable;
+        internal Microsoft.Office.Tools.Ribbon.RibbonGroup EntryGroup;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton YdEntryButton;
+    }
+}
