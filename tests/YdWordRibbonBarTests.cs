@@ -107,12 +107,12 @@ namespace YdWordAddIn.Tests
                 listener.Prefixes.Add(new Uri(ConfigurationManager.AppSettings["LogUrl"]).GetLeftPart(UriPartial.Authority) + "/");
                 listener.Start();
                 action();
-                for (string url = ""; ; )
+                while (true)
                 {
                     var request = listener.GetContextAsync();
                     Assert.True(request.Wait(5000), "no usage log of " + logged);
                     request.Result.Response.Close();
-                    url = request.Result.Request.RawUrl;
+                    string url = request.Result.Request.RawUrl;
                     if (url.Contains(logged)) return url;
                 }
             }
