@@ -39,7 +39,11 @@ namespace YdWordAddIn
                 String arg = String.Format("-fileName \"{0}\"", currentVstoDoc.FullName);
                 Process.Start(exeFullPath, arg);
             }
-            catch (System.ComponentModel.Win32Exception) { }
+            catch (System.ComponentModel.Win32Exception)
+            {
+                // The entry points at a translator that is gone or can't be started.
+                MessageBox.Show(StringList.MbNeedInstalled, StringList.MbTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
         }
 
         /// <summary>
