@@ -85,7 +85,7 @@ namespace YdWordAddIn
                     if (!String.IsNullOrEmpty(keyValue))
                     {
                         String strexeKey = "PridetoDict.exe";
-                        int nExeIndex = keyValue.IndexOf("PridetoDict.exe");
+                        int nExeIndex = keyValue.IndexOf(strexeKey);
                         if (-1 != nExeIndex)
                         {
                             strEXEPath = keyValue.Substring(0, nExeIndex + strexeKey.Length);
