@@ -12,7 +12,7 @@ namespace YdWordAddIn
     {
         private void YdWordRibbonBar_Load(object sender, Microsoft.Office.Tools.Ribbon.RibbonUIEventArgs e)
         {
-            Utility.SendLog("&action=plugin_load&type=" + Globals.YdWordAddIn.Application.Version.ToString());
+            Utility.SendLog("&action=plugin_load&type=" + Globals.YdWordAddIn.Application.Version);
         }
 
         private void TranslateButton_Click(object sender, Microsoft.Office.Tools.Ribbon.RibbonControlEventArgs e)
