@@ -17,10 +17,10 @@ namespace YdWordAddIn
 
         private void TranslateButton_Click(object sender, Microsoft.Office.Tools.Ribbon.RibbonControlEventArgs e)
         {
-            Word.Document currentVstoDoc = Globals.YdWordAddIn.Application.ActiveDocument;
+            Word.Document currentDoc = Globals.YdWordAddIn.Application.ActiveDocument;
             // Both checks are needed: an unsaved new document has no file on disk, and a dirty one
             // would hand the translator stale content.
-            if (!File.Exists(currentVstoDoc.FullName) || !currentVstoDoc.Saved)
+            if (!File.Exists(currentDoc.FullName) || !currentDoc.Saved)
             {
                 MessageBox.Show(StringList.MbNeedSave, StringList.MbTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
@@ -36,7 +36,7 @@ namespace YdWordAddIn
             {
                 // The path is quoted so a file name containing spaces reaches the translator as
                 // one argument.
-                String arg = String.Format("-fileName \"{0}\"", currentVstoDoc.FullName);
+                String arg = String.Format("-fileName \"{0}\"", currentDoc.FullName);
                 Process.Start(exeFullPath, arg);
             }
             catch (System.ComponentModel.Win32Exception)
