@@ -24,12 +24,12 @@ namespace YdWordAddIn
             this.YdWordBar = this.Factory.CreateRibbonTab();
             this.TransGroup = this.Factory.CreateRibbonGroup();
             this.TranslateButton = this.Factory.CreateRibbonButton();
-            this.YdEntryTable = this.Factory.CreateRibbonTab();
+            this.YdEntryTab = this.Factory.CreateRibbonTab();
             this.EntryGroup = this.Factory.CreateRibbonGroup();
             this.YdEntryButton = this.Factory.CreateRibbonButton();
             this.YdWordBar.SuspendLayout();
             this.TransGroup.SuspendLayout();
-            this.YdEntryTable.SuspendLayout();
+            this.YdEntryTab.SuspendLayout();
             this.EntryGroup.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -54,13 +54,13 @@ namespace YdWordAddIn
             this.TranslateButton.ShowImage = true;
             this.TranslateButton.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.TranslateButton_Click);
             // 
-            // YdEntryTable
+            // YdEntryTab
             // 
-            this.YdEntryTable.ControlId.ControlIdType = Microsoft.Office.Tools.Ribbon.RibbonControlIdType.Office;
-            this.YdEntryTable.ControlId.OfficeId = "TabHome";
-            this.YdEntryTable.Groups.Add(this.EntryGroup);
-            this.YdEntryTable.Label = "TabHome";
-            this.YdEntryTable.Name = "YdEntryTable";
+            this.YdEntryTab.ControlId.ControlIdType = Microsoft.Office.Tools.Ribbon.RibbonControlIdType.Office;
+            this.YdEntryTab.ControlId.OfficeId = "TabHome";
+            this.YdEntryTab.Groups.Add(this.EntryGroup);
+            this.YdEntryTab.Label = "TabHome";
+            this.YdEntryTab.Name = "YdEntryTab";
             // 
             // EntryGroup
             // 
@@ -82,14 +82,14 @@ namespace YdWordAddIn
             this.Name = "YdWordRibbonBar";
             this.RibbonType = "Microsoft.Word.Document";
             this.Tabs.Add(this.YdWordBar);
-            this.Tabs.Add(this.YdEntryTable);
+            this.Tabs.Add(this.YdEntryTab);
             this.Load += new Microsoft.Office.Tools.Ribbon.RibbonUIEventHandler(this.YdWordRibbonBar_Load);
             this.YdWordBar.ResumeLayout(false);
             this.YdWordBar.PerformLayout();
             this.TransGroup.ResumeLayout(false);
             this.TransGroup.PerformLayout();
-            this.YdEntryTable.ResumeLayout(false);
-            this.YdEntryTable.PerformLayout();
+            this.YdEntryTab.ResumeLayout(false);
+            this.YdEntryTab.PerformLayout();
             this.EntryGroup.ResumeLayout(false);
             this.EntryGroup.PerformLayout();
             this.ResumeLayout(false);
@@ -98,7 +98,7 @@ namespace YdWordAddIn
         internal Microsoft.Office.Tools.Ribbon.RibbonTab YdWordBar;
         internal Microsoft.Office.Tools.Ribbon.RibbonGroup TransGroup;
         internal Microsoft.Office.Tools.Ribbon.RibbonButton TranslateButton;
-        internal Microsoft.Office.Tools.Ribbon.RibbonTab YdEntryTable;
+        internal Microsoft.Office.Tools.Ribbon.RibbonTab YdEntryTab;
         internal Microsoft.Office.Tools.Ribbon.RibbonGroup EntryGroup;
         internal Microsoft.Office.Tools.Ribbon.RibbonButton YdEntryButton;
     }
